@@ -190,15 +190,13 @@ namespace Artech.TemplateEngine
 			this.Write(writer, "<Part type=\"");
 			this.Write(writer, Artech.Genexus.Common.PartType.GroupStructure);
 			this.Write(writer, "\">   \r\n\t<Subtype>\r\n\t\t\t<Name>");
-			// Names go into the XML without escaping, so a name with markup characters makes the
-			// part malformed.
-			this.Write(writer, idDefinitionDynamicReadOnlySubtype);
+			this.Write(writer, System.Security.SecurityElement.Escape(idDefinitionDynamicReadOnlySubtype));
 			this.Write(writer, "</Name>\r\n\t\t\t<Supertype>");
-			this.Write(writer, PuntoExe.Patterns.PXOAV.Helpers.GlobalOAVConfig.Config.SystemAttribute("DynamicCallReferenceId"));
+			this.Write(writer, System.Security.SecurityElement.Escape(PuntoExe.Patterns.PXOAV.Helpers.GlobalOAVConfig.Config.SystemAttribute("DynamicCallReferenceId")));
 			this.Write(writer, "</Supertype>\t\t\r\n\t</Subtype>\r\n\t<Subtype>\r\n\t\t\t<Name>");
-			this.Write(writer, urlDefinitionDynamicReadOnlySubtype);
+			this.Write(writer, System.Security.SecurityElement.Escape(urlDefinitionDynamicReadOnlySubtype));
 			this.Write(writer, "</Name>\r\n\t\t\t<Supertype>");
-			this.Write(writer, PuntoExe.Patterns.PXOAV.Helpers.GlobalOAVConfig.Config.SystemAttribute("DynamicCallReferenceURL"));
+			this.Write(writer, System.Security.SecurityElement.Escape(PuntoExe.Patterns.PXOAV.Helpers.GlobalOAVConfig.Config.SystemAttribute("DynamicCallReferenceURL")));
 			this.Write(writer, "</Supertype>\r\n\t</Subtype>\r\n</Part>\r\n");
 		}
 
